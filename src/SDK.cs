@@ -50,11 +50,9 @@ public class SDK : MonoBehaviour {
     public void DealCurrency() {
         if (Currency == 500000) {
             First();
-            int d = PlayerPrefs.GetInt("Currency");
-            PlayerPrefs.SetInt("Currency", d + 50000);
+            PlayerPrefs.SetInt("Currency", PlayerPrefs.GetInt("Currency") + 50000);
         } else {
-            int a = PlayerPrefs.GetInt("Currency");
-            PlayerPrefs.SetInt("Currency", a + Currency);
+            PlayerPrefs.SetInt("Currency", PlayerPrefs.GetInt("Currency") + Currency);
         }
     }
     //不买
